@@ -44,6 +44,7 @@ namespace INI
 					Console.WriteLine("CreateINI.exe [Database Path] [INI Path and File]");
 					// Waits for one key so the console stays open; the value is unused.
 					iCount = Convert.ToInt32(Console.Read());
+					iExit = 1;              // Indicate abnormal termination
 				}
 			}
 			catch (Exception ex)

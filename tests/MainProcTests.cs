@@ -25,11 +25,11 @@ namespace INI
 		}
 
 		[Fact]
-		public void OneArgumentPrintsUsage()
+		public void OneArgumentPrintsUsageAndReturnsOne()
 		{
 			StringWriter swOut = new StringWriter();
 			string strFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-			Assert.Equal(0, Run(swOut, strFile));
+			Assert.Equal(1, Run(swOut, strFile));
 			Assert.Contains("CreateINI.exe [Database Path] [INI Path and File]", swOut.ToString());
 			Assert.False(File.Exists(strFile));
 		}
