@@ -25,7 +25,7 @@ namespace INI
 		}
 
 		[Fact]
-		public void OneArgumentPrintsUsageAndReturnsOne()
+		public void OneArgumentPrintsUsage()
 		{
 			StringWriter swOut = new StringWriter();
 			string strFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
