@@ -42,8 +42,8 @@ namespace INI
 				{
 					Console.WriteLine("Two parameters were not entered!");
 					Console.WriteLine("CreateINI.exe [Database Path] [INI Path and File]");
-					// Waits for one key so the console stays open; the value is unused.
-					iCount = Convert.ToInt32(Console.Read());
+					// Waits for one key so the console stays open.
+					Console.Read();
 					iExit = 1;              // Indicate abnormal termination
 				}
 			}
@@ -51,7 +51,7 @@ namespace INI
 			{
 				Console.WriteLine("The file could not be written:");
 				Console.WriteLine(ex.Message);
-				iCount = Convert.ToInt32(Console.Read());
+				Console.Read();
 				iExit = 1;              // Indicate abnormal termination
 			}
 			return iExit;
